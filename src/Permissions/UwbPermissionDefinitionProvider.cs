@@ -2,7 +2,6 @@ using Zalvotia.Ics.Uwb.Features;
 using Zalvotia.Ics.Uwb.Localization;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Localization;
-using Volo.Abp.MultiTenancy;
 
 namespace Zalvotia.Ics.Uwb.Permissions;
 
